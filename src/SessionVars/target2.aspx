@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<html><body>Target 2</body></html>
