@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build src/SessionVars
-port=${PORT:-8080} site=$PWD/src/SessionVars conf=$(mktemp)
+port=${PORT:-8080} fastcgi=$((port + 1)) site=$PWD/src/SessionVars conf=$(mktemp)
 cat > "$conf" <<CONF
 pid $conf.pid;
 error_log stderr;
@@ -18,13 +18,13 @@ http {
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
       fastcgi_param PATH_INFO "";
       fastcgi_index default.aspx;
-      fastcgi_pass 127.0.0.1:$((port + 1));
+      fastcgi_pass 127.0.0.1:$fastcgi;
     }
   }
 }
 CONF
 trap 'kill $(jobs -p) 2>/dev/null; rm -f "$conf"' EXIT
 trap exit INT TERM
-fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$((port + 1)) &
+fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fastcgi &
 nginx -c "$conf" -g 'daemon off;' &
 wait -n

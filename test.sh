@@ -7,10 +7,10 @@ url=http://127.0.0.1:$PORT/ tmp=$(mktemp -d) passed=0 failed=0
 trap 'kill $server; wait; rm -rf "$tmp"' EXIT
 for i in $(seq 120); do curl -sf -o /dev/null "$url" && break; sleep 1; done
 field() { sed -n "s/.*id=\"$1\" value=\"\([^\"]*\)\".*/\1/p" <<< "$page"; }
-open() { page=$(curl -s -b "$tmp/$1" -c "$tmp/$1" "$url$2" | tr -d '\n'); }
+open() { page=$(curl -s -b "$tmp/$1" -c "$tmp/$1" "$url$2" "${@:3}" | tr -d '\n'); }
 press() { # press JAR BUTTON: posts the button back with the fields of the page last returned
-  page=$(curl -s -b "$tmp/$1" -c "$tmp/$1" "${url}default.aspx" --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
-    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" --data-urlencode "$2=x" | tr -d '\n'); }
+  open "$1" default.aspx --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE)" \
+    --data-urlencode "__EVENTVALIDATION=$(field __EVENTVALIDATION)" --data-urlencode "$2=x"; }
 check() { if grep -q "$2" <<< "$page"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi; }
 open one ""
 check "the page shows its form" '<form.*name="btn1".*name="btn2".*name="btnGet".*href="default.aspx".*<iframe id="target">'
