@@ -23,6 +23,12 @@ namespace SessionVars
         {
             mySession = (SessionVariables)Session["sessionvars"];
             mySession.TargetChanged += new EventHandler(ChangeBodyContent);
+            this.Unload += new EventHandler(this.Page_Unload);
+        }
+
+        void Page_Unload(Object sender, EventArgs e)
+        {
+            mySession.TargetChanged -= new EventHandler(ChangeBodyContent);
         }
 
         protected override void OnInit(EventArgs e)
