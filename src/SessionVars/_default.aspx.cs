@@ -49,7 +49,7 @@ namespace SessionVars
         {
             this.btn1.Click += new EventHandler(this.btn1_Click);
             this.btn2.Click += new EventHandler(this.btn2_Click);
-            this.btnGet.Click += new EventHandler(this.Button1_Click);
+            this.btnGet.Click += new EventHandler(this.btnGet_Click);
             this.Load += new EventHandler(this.Page_Load);
 
         }
@@ -70,7 +70,7 @@ namespace SessionVars
             mySession.Target = "target2.aspx";
         }
 
-        private void Button1_Click(object sender, System.EventArgs e)
+        private void btnGet_Click(object sender, System.EventArgs e)
         {
             target.Attributes["src"] = mySession.Target;
         }
